@@ -32,10 +32,10 @@ namespace ArenaExperience
 			{
 				tournamentMod = 0.0;
 			}
-            int num = attackedTroop.MaxHitPoints();
+            int maxHitPoints = attackedTroop.MaxHitPoints();
             // Damage counts at most max health, and a kill adds max health again. For example,
             // power 1.5, 100 health and 30 damage give 0.4*2.0*30 = 24, or 104 if fatal.
-            double num2 = 0.4f * ((attackedTroop.GetPower() + 0.5) * (Math.Min(damage, num) + (isFatal ? num : 0)));
+            double num2 = 0.4f * ((attackedTroop.GetPower() + 0.5) * (Math.Min(damage, maxHitPoints) + (isFatal ? maxHitPoints : 0)));
 
             ExplainedNumber explainedNumber = new ExplainedNumber((float)(num2 * tournamentMod));
             xpAmount = MathF.Round(explainedNumber.ResultNumber);
