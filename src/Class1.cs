@@ -35,9 +35,9 @@ namespace ArenaExperience
             int maxHitPoints = attackedTroop.MaxHitPoints();
             // Damage counts at most max health, and a kill adds max health again. For example,
             // power 1.5, 100 health and 30 damage give 0.4*2.0*30 = 24, or 104 if fatal.
-            double num2 = 0.4f * ((attackedTroop.GetPower() + 0.5) * (Math.Min(damage, maxHitPoints) + (isFatal ? maxHitPoints : 0)));
+            double xp = 0.4f * ((attackedTroop.GetPower() + 0.5) * (Math.Min(damage, maxHitPoints) + (isFatal ? maxHitPoints : 0)));
 
-            ExplainedNumber explainedNumber = new ExplainedNumber((float)(num2 * tournamentMod));
+            ExplainedNumber explainedNumber = new ExplainedNumber((float)(xp * tournamentMod));
             xpAmount = MathF.Round(explainedNumber.ResultNumber);
             // Returning false makes Harmony skip the original GetXpFromHit, so xpAmount set here
             // is final.
